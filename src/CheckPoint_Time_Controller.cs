@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+/// <summary>
+/// Checkpoint that adds 20 to the timer when the player enters, then removes itself.
+/// </summary>
+[System.Serializable]
+public class CheckPoint_Time_Controller : MonoBehaviour
+{
+    public void Start()
+    {
+        transform.name = "CheckPoint_Time";
+    }
+
+    /// <summary>
+    /// OnTriggerStay can fire again before the Destroy takes effect, so the 20 may be added more
+    /// than once.
+    /// </summary>
+    public virtual void OnTriggerStay(Collider other)
+    {
+        if (other.transform.tag == "Player")
+        {
+            CheckPoint_Time();
+        }
+    }
+
+    public virtual void CheckPoint_Time()
+    {
+        GameObject instant_Effect;
+
+        Timer_Controller.time = Timer_Controller.time + 20;
+        instant_Effect = (GameObject)Instantiate(effect);
+        instant_Effect.transform.position = transform.position;
+        Destroy(gameObject);
+    }
+
+    public GameObject effect;
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Coins_Creator : MonoBehaviour {
+
+    public GameObject coins_set;
+
+    public void Start () {
+        // The coin set keeps the prefab's rotation and takes only this object's position.
+        GameObject coins = ((GameObject)Instantiate(coins_set));
+        coins.transform.position = transform.position;
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityEngine.UI;
+/// <summary>
+/// Shows Controller.level while the level flag is set.
+/// </summary>
+[System.Serializable]
+public class Controller_Level : MonoBehaviour
+{
+    public bool level = true;
+
+    public virtual void Update()
+    {
+        bool isTrue;
+
+        isTrue = true;
+
+        if (level == isTrue)
+        {
+            GetComponent<Text>().text = Controller.level.ToString("f0");
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

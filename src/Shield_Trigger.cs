@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// An empty component with no fields or callbacks.
+/// </summary>
+[System.Serializable]
+public class Shield_Trigger : MonoBehaviour {
+
+    
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Var_Test : MonoBehaviour
+{
+
+public bool add_money_small;
+public bool add_money_big;
+public bool resert_vars;
+
+
+ /// <summary>
+ /// Debug helper: one second after start, each ticked box wipes saved data or adds money that is
+ /// not saved here.
+ /// </summary>
+ public virtual IEnumerator Start(){
+
+bool bl = true;
+
+yield return new WaitForSeconds(1);
+
+if(resert_vars == bl)
+ PlayerPrefs.DeleteAll();
+
+ if(add_money_small == bl)
+ Controller.money += 60000;
+ 
+  if(add_money_big == bl)
+ Controller.money += 8800000;
+ }
+ 
+}
