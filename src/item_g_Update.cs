@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Shows the chosen texture on this object's renderer for player object 1.
 /// </summary>
-public class item_g_update : MonoBehaviour
+public class item_g_Update : MonoBehaviour
 {
     
     public Texture item_g_01;
