@@ -16,11 +16,14 @@ GameObject player = new GameObject("Player", typeof(Rigidbody), typeof(AudioSour
 GameObject playerCollider = new GameObject("Player_Collider", typeof(Collider)) { tag = "player_collider" };
 playerCollider.transform.SetParent(player.transform);
 
-GameObject challenger = new GameObject("Challenger_01", typeof(Challenger), typeof(Car_AI));
-challenger.GetComponent<Challenger>().challenger = true;
+// The challenger: its car drives the root, and its body (the Challenger) rides on it.
+GameObject challenger = new GameObject("Challenger_Car", typeof(Car_AI));
 challenger.GetComponent<Car_AI>().challenger = true;
 challenger.GetComponent<Car_AI>().center = true;
 challenger.transform.position = new Vector3(2, 0, 0);
+GameObject body = new GameObject("Body", typeof(Challenger));
+body.GetComponent<Challenger>().challenger = true;
+body.transform.SetParent(challenger.transform, false);
 
 new GameObject("GamePlay_Controller", typeof(GamePlay_Controller));
 new GameObject("HeyZap");

@@ -55,12 +55,12 @@ public class Challenger : MonoBehaviour {
         if (challenger == false) {
             if (position == 1) {
                 Vector3 newPosition = transform.localPosition;
-                newPosition.x = position_03;
+                newPosition.x = position_01;
                 transform.localPosition = newPosition;
             }
             if (position == 2) {
                 Vector3 newPosition = transform.localPosition;
-                newPosition.x = position_04;
+                newPosition.x = position_02;
                 transform.localPosition = newPosition;
             }
             if (position == 3) {

@@ -220,11 +220,13 @@ namespace UnityEngine
             Time.frame++;
             Input.down.UnionWith(Input.pressed);
             Input.pressed.Clear();
-            foreach (MonoBehaviour mb in Live().Where(mb => !mb.started))
-            {
-                mb.started = true;
-                Call(mb, "Start");
-            }
+            // Objects shown or created by a Start start in the same frame.
+            for (List<MonoBehaviour> fresh; (fresh = Live().Where(mb => !mb.started).ToList()).Count > 0; )
+                foreach (MonoBehaviour mb in fresh.Where(mb => mb.gameObject.activeInHierarchy && !mb.destroyed))
+                {
+                    mb.started = true;
+                    Call(mb, "Start");
+                }
             foreach (MonoBehaviour mb in Live().Where(mb => mb.started)) Call(mb, "FixedUpdate");
             foreach (MonoBehaviour mb in Live().Where(mb => mb.started)) Call(mb, "Update");
             foreach (Routine r in routines.ToList())
