@@ -127,7 +127,7 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
-        internal static float time;
+        internal static double time;
         internal static int frame;
     }
 
@@ -158,7 +158,7 @@ namespace UnityEngine
             internal MonoBehaviour owner;
             internal IEnumerator body;
             internal int frame;
-            internal float resumeAt;
+            internal double resumeAt;
         }
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -232,7 +232,7 @@ namespace UnityEngine
             foreach (Routine r in routines.ToList())
             {
                 if (r.owner.destroyed || r.owner.gameObject.destroyed) routines.Remove(r);
-                else if (r.frame < Time.frame && Time.time + 1e-4f >= r.resumeAt && !Advance(r)) routines.Remove(r);
+                else if (r.frame < Time.frame && Time.time + 1e-5 >= r.resumeAt && !Advance(r)) routines.Remove(r);
             }
             EndOfFrame();
             Input.down.Clear();
@@ -321,7 +321,7 @@ public static class Host
     /// <summary>Steps frames of `frame` seconds until `seconds` have passed.</summary>
     public static void Run(float seconds, float frame = 0.02f)
     {
-        for (float t = 0; t < seconds - 1e-4f; t += frame) Step(frame);
+        for (int i = (int)Math.Round(seconds / frame); i > 0; i--) Step(frame);
     }
 
     /// <summary>GetKeyDown(key) is true during the next frame.</summary>
@@ -345,6 +345,7 @@ public static class Host
         UnityEngine.Scene.routines.Clear();
         UnityEngine.PlayerPrefs.DeleteAll();
         UnityEngine.Time.timeScale = 1;
+        UnityEngine.Time.time = 0;
         UnityEngine.Application.loadedLevel = null;
         UnityEngine.Input.pressed.Clear();
     }
