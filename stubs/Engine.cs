@@ -42,7 +42,8 @@ namespace UnityEngine
         public string tag = "Untagged";
         public Transform transform { get; private set; }
 
-        // A Transform type among components (RectTransform) becomes the object's transform.
+        // Each component's constructor (its inspector defaults) and Awake run. A Transform type among
+        // them (RectTransform) becomes the object's transform.
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
@@ -58,14 +59,6 @@ namespace UnityEngine
         public static GameObject Find(string name) { return Scene.objects.FirstOrDefault(g => g.name == name && !g.destroyed && g.activeInHierarchy); }
 
         public T GetComponent<T>() where T : class { return components.FirstOrDefault(c => c is T && !c.destroyed) as T; }
-
-        // Runs the class's constructor (its inspector defaults) and Awake.
-        public T AddComponent<T>() where T : Component, new()
-        {
-            T c = (T)Attach(new T());
-            Scene.Awake(c);
-            return c;
-        }
 
         internal Component Attach(Component c)
         {

@@ -87,8 +87,6 @@ namespace UnityEngine
             float length = d.magnitude;
             return length <= maxDistanceDelta || length == 0 ? target : current + d * (maxDistanceDelta / length);
         }
-
-        public override string ToString() { return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ", " + z.ToString("0.00") + ")"; }
     }
 
     public struct Quaternion

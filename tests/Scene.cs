@@ -39,4 +39,9 @@ public abstract class Scene
         audio.cant = new AudioClip { name = "cant" };
         return audio.GetComponent<AudioSource>();
     }
+
+    protected static void AssertAt(float x, float y, float z, Transform t)
+    {
+        Assert.Equal(new[] { x, y, z }, new[] { t.position.x, t.position.y, t.position.z });
+    }
 }
