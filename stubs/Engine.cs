@@ -254,7 +254,8 @@ namespace UnityEngine
         }
 
         // Copies the object, its children and its components' fields; references inside the copied
-        // tree point to the copies. The copy starts like any other object.
+        // tree point to the copies, and a component's records (lists) start empty. The copy starts
+        // like any other object.
         internal static T Instantiate<T>(T original) where T : Object
         {
             GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
@@ -265,7 +266,7 @@ namespace UnityEngine
             {
                 for (Type t = pair.Key.GetType(); t != typeof(MonoBehaviour) && t != typeof(Component); t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        f.SetValue(pair.Value, Remap(f.GetValue(pair.Key), map));
+                        if (!f.FieldType.IsGenericType) f.SetValue(pair.Value, Remap(f.GetValue(pair.Key), map));
             }
             foreach (Object c in map.Values) if (c is Component comp) Awake(comp);
             return (T)map[original];

@@ -4,8 +4,6 @@ using Xunit;
 
 public class EffectTests : Scene
 {
-    static Collider Toucher(string tag) { return new GameObject(tag, typeof(Collider)) { tag = tag }.GetComponent<Collider>(); }
-
     /// <summary>Every object of that name in the scene.</summary>
     static List<GameObject> All(string name)
     {

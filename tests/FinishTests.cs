@@ -4,8 +4,6 @@ using Xunit;
 
 public class FinishTests : Scene
 {
-    static Collider Toucher(string tag) { return new GameObject(tag, typeof(Collider)) { tag = tag }.GetComponent<Collider>(); }
-
     static CheckPoint_Final PlaceCheckPoint(float z)
     {
         GameObject parent = new GameObject("CheckPoint_Set");

@@ -3,8 +3,6 @@ using Xunit;
 
 public class PickupTests : Scene
 {
-    static Collider PlayerTouch() { return new GameObject("Player_Body", typeof(Collider)) { tag = "Player" }.GetComponent<Collider>(); }
-
     static RectTransform PlaceFuelBar()
     {
         Fuel_Controller fuel = Place<Fuel_Controller>("Fuel_Bar", typeof(RectTransform));
@@ -48,7 +46,7 @@ public class PickupTests : Scene
         Host.Run(0.5f, 0.1f);
         Assert.Equal(20, trigger.transform.position.z, 3);
 
-        trigger.gameObject.SendMessage("OnTriggerEnter", PlayerTouch());
+        trigger.gameObject.SendMessage("OnTriggerEnter", Toucher("Player"));
         Host.Step(0.1f);
         Assert.Null(GameObject.Find("Fuel"));
         Assert.NotNull(GameObject.Find("Effect_Fuel(Clone)"));
@@ -83,14 +81,14 @@ public class PickupTests : Scene
         GameObject placed = GameObject.Find("Coins(Clone)");
         Assert.Equal(250, placed.transform.position.z);
 
-        GameObject.Find("Coin").SendMessage("OnTriggerEnter", PlayerTouch());
+        GameObject.Find("Coin").SendMessage("OnTriggerEnter", Toucher("Player"));
         Host.Step(0.1f);
         Assert.Equal(0, Score_Controller.score);
         Assert.NotNull(GameObject.Find("Coin"));
 
         Controller.can_play = true;
         GameObject.Find("Coin").SendMessage("OnTriggerEnter", new GameObject("Rock", typeof(Collider)).GetComponent<Collider>());
-        GameObject.Find("Coin").SendMessage("OnTriggerEnter", PlayerTouch());
+        GameObject.Find("Coin").SendMessage("OnTriggerEnter", Toucher("Player"));
         Host.Step(0.1f);
         Assert.Equal(100, Score_Controller.score);
         Assert.Null(GameObject.Find("Coin"));
@@ -118,7 +116,7 @@ public class PickupTests : Scene
         GameObject placed = GameObject.Find("CheckPoint_Time");
         Assert.Equal(700, placed.transform.position.z);
 
-        placed.SendMessage("OnTriggerStay", PlayerTouch());
+        placed.SendMessage("OnTriggerStay", Toucher("Player"));
         Host.Step(0.1f);
         Assert.Equal(49, Timer_Controller.time);
         Assert.Null(GameObject.Find("CheckPoint_Time"));

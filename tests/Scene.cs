@@ -29,6 +29,12 @@ public abstract class Scene
         return new GameObject(name, all).GetComponent<T>();
     }
 
+    /// <summary>A collider with that tag, to send with a physics message.</summary>
+    protected static Collider Toucher(string tag)
+    {
+        return new GameObject(tag, typeof(Collider)) { tag = tag }.GetComponent<Collider>();
+    }
+
     /// <summary>The sound player every scene holds.</summary>
     protected static AudioSource PlaceAudio()
     {

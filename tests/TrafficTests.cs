@@ -4,8 +4,6 @@ using Xunit;
 
 public class TrafficTests : Scene
 {
-    static Collider Toucher(string tag) { return new GameObject(tag, typeof(Collider)) { tag = tag }.GetComponent<Collider>(); }
-
     [Fact]
     public void CreatorRidesAheadAndDropsAPrefabBehindItselfEveryTenUnits()
     {
