@@ -119,7 +119,7 @@ public class EffectTests : Scene
         RotateObjects spinner = Place<RotateObjects>("Coin_Model");
         spinner.angle = "Y";
         Wheels wheel = Place<Wheels>("Wheel");
-        player.rotation = Quaternion.Euler(0, 30, 0);
+        player.eulerAngles = new Vector3(0, 30, 0);
         Host.Run(0.5f, 0.05f);
         Assert.Equal(80, spinner.transform.eulerAngles.y, 2);
         Assert.Equal(0, wheel.transform.eulerAngles.x);

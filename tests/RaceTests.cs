@@ -35,9 +35,11 @@ public class RaceTests : Scene
     [Fact]
     public void MainMenuStartSendsNoBannerMessage()
     {
+        Banner banner = Place<Banner>("HeyZap");
         Place<GamePlay_Controller>("GamePlay_Controller").mainmenu = true;
         Host.Run(5f, 0.1f);
         Assert.True(Controller.can_play);
+        Assert.Equal(0, banner.hidden);
     }
 
     [Fact]
