@@ -49,8 +49,9 @@ namespace UnityEngine
             this.name = name;
             Type t = components.FirstOrDefault(c => typeof(Transform).IsAssignableFrom(c)) ?? typeof(Transform);
             transform = (Transform)Attach((Component)Activator.CreateInstance(t));
-            foreach (Type c in components.Where(c => c != t)) Scene.Awake(Attach((Component)Activator.CreateInstance(c)));
+            foreach (Type c in components.Where(c => c != t)) Attach((Component)Activator.CreateInstance(c));
             Scene.objects.Add(this);
+            foreach (Component c in this.components.ToList()) Scene.Awake(c);
         }
 
         public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
