@@ -10,8 +10,9 @@ public class Timer_Controller : MonoBehaviour
 {
     public static float time;
 
-    public virtual void Start()
+    public virtual void Awake()
     {
+        // Set before any script's Start reads it.
         time = 60;
     }
 

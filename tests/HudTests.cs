@@ -13,8 +13,10 @@ public class HudTests : Scene
     {
         Controller.level = 3;
         PlayerPrefs.SetInt("record", 4321);
-        Text timer = PlaceText(typeof(Timer_Controller));
+        // Scripts that read the timer when they start are placed before it.
         Text timeLeft = PlaceText(typeof(Time_Left_Controller));
+        Place<CheckPoint_Time_Creator>("CheckPoint_Time_Creator").checkpoint_time_set = Host.Prefab(new GameObject("CheckPoint_Set"));
+        Text timer = PlaceText(typeof(Timer_Controller));
         Text[] texts = new[] { typeof(Score_Controller), typeof(Distance_Controller), typeof(Record_Controller), typeof(Controller_Record),
             typeof(Controller_Level), typeof(Controller_Minimum_Drift), typeof(Controller_Drift_Total), typeof(Controller_Times),
             typeof(Turbo_Score_Controller) }.Select(PlaceText).ToArray();
@@ -27,12 +29,13 @@ public class HudTests : Scene
         Record_Controller.record = 900;
         Controller_Drift_Total.drift_total = 55;
         Turbo_Score_Controller.turbo_score = 8;
-        Host.Step(0.1f);
+        Host.Run(3f, 0.1f);
 
         Assert.Equal(new[] { "700", "13", "900", "4321", "3", "1200", "0", "X1", "8" }, texts.Select(t => t.text));
         Assert.Equal(new[] { "3", "6", "1200" }, levels.Select(t => t.text));
         Assert.Equal("60", timer.text);
         Assert.Equal("6000", timeLeft.text);
+        Assert.Null(GameObject.Find("CheckPoint_Set(Clone)"));
 
         Controller.can_play = true;
         Host.Run(10.4f, 0.1f);

@@ -18,6 +18,7 @@ public abstract class Scene
         Controller.can_play = false;
         Controller.paused = false;
         Controller.player_object = 1;
+        Timer_Controller.time = 0;
     }
 
     /// <summary>Places an object as the scene would, with its components, and returns one of them.</summary>
