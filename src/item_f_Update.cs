@@ -24,12 +24,23 @@ public class item_f_Update : MonoBehaviour
         // A stored value of 0 means nothing was ever picked, so it falls back to the first variant
         // before anything is shown.
         if (Controller.player_object_01_item_f == 0) Controller.player_object_01_item_f = 1;
-        if (Controller.player_object_01_item_f == 1) { item_f_01.SetActive(true); item_f_02.SetActive(false); item_f_03.SetActive(false); item_f_04.SetActive(false); item_f_05.SetActive(false); item_f_06.SetActive(false); item_f_07.SetActive(false); item_f_08.SetActive(false);}
-        if (Controller.player_object_01_item_f == 2) { item_f_01.SetActive(false); item_f_02.SetActive(true); item_f_03.SetActive(false); item_f_04.SetActive(false); item_f_05.SetActive(false); item_f_06.SetActive(false); item_f_07.SetActive(false); item_f_08.SetActive(false);}
-
-
         // Each value sets all eight objects, so every one of these fields must be assigned or the
         // call throws.
+        if (Controller.player_object_01_item_f == 1) { item_f_01.SetActive(true); item_f_02.SetActive(false); item_f_03.SetActive(false); item_f_04.SetActive(false);
+        item_f_05.SetActive(false);
+        item_f_06.SetActive(false);
+        item_f_07.SetActive(false);
+        item_f_08.SetActive(false);
+        }
+
+        if (Controller.player_object_01_item_f == 2) { item_f_01.SetActive(false); item_f_02.SetActive(true); item_f_03.SetActive(false); item_f_04.SetActive(false);
+        item_f_05.SetActive(false);
+        item_f_06.SetActive(false);
+        item_f_07.SetActive(false);
+        item_f_08.SetActive(false);
+        }
+
+
         if (Controller.player_object_01_item_f == 3) { item_f_01.SetActive(false); item_f_02.SetActive(false); item_f_03.SetActive(true); item_f_04.SetActive(false);
         item_f_05.SetActive(false);
         item_f_06.SetActive(false);
@@ -89,8 +100,19 @@ public class item_f_Update : MonoBehaviour
         {
 
             
-            if (Controller.player_object_01_item_f == 1) { item_f_01.SetActive(true); item_f_02.SetActive(false); item_f_03.SetActive(false); item_f_04.SetActive(false); item_f_05.SetActive(false); item_f_06.SetActive(false); item_f_07.SetActive(false); item_f_08.SetActive(false);}
-            if (Controller.player_object_01_item_f == 2) { item_f_01.SetActive(false); item_f_02.SetActive(true); item_f_03.SetActive(false); item_f_04.SetActive(false); item_f_05.SetActive(false); item_f_06.SetActive(false); item_f_07.SetActive(false); item_f_08.SetActive(false);}
+            if (Controller.player_object_01_item_f == 1) { item_f_01.SetActive(true); item_f_02.SetActive(false); item_f_03.SetActive(false); item_f_04.SetActive(false);
+            item_f_05.SetActive(false);
+            item_f_06.SetActive(false);
+            item_f_07.SetActive(false);
+            item_f_08.SetActive(false);
+            }
+
+            if (Controller.player_object_01_item_f == 2) { item_f_01.SetActive(false); item_f_02.SetActive(true); item_f_03.SetActive(false); item_f_04.SetActive(false);
+            item_f_05.SetActive(false);
+            item_f_06.SetActive(false);
+            item_f_07.SetActive(false);
+            item_f_08.SetActive(false);
+            }
 
 
             if (Controller.player_object_01_item_f == 3) { item_f_01.SetActive(false); item_f_02.SetActive(false); item_f_03.SetActive(true); item_f_04.SetActive(false);
