@@ -7,6 +7,7 @@ public class BootTests : Scene
     public void FirstRunSetsDefaultsAndOpensMainMenuAfterFourSeconds()
     {
         Controller.money = 5;
+        Screen.sleepTimeout = 0;
         GameObject boot = Place<Controller>("Controller").gameObject;
         Host.Step(0.1f);
 

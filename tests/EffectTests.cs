@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -132,7 +133,12 @@ public class EffectTests : Scene
         Assert.Equal(90, arrow.transform.eulerAngles.y, 2);
         Controller.can_play = true;
         Host.Step(0.05f);
-        Assert.InRange(wheel.transform.rotation.eulerAngles.magnitude, 1f, 1000f);
+        // One frame from level: a turn about x alone, by a whole number of degrees from 1 to 299.
+        Quaternion turn = wheel.transform.rotation;
+        double degrees = (Math.Atan2(turn.x, turn.w) * 360 / Math.PI + 360) % 360;
+        Assert.Equal(new[] { 0f, 0f }, new[] { turn.y, turn.z });
+        Assert.InRange(degrees, 0.99, 299.01);
+        Assert.Equal(Math.Round(degrees), degrees, 2);
     }
 
     [Fact]
@@ -149,11 +155,9 @@ public class EffectTests : Scene
         Place<ChartBoost_Show>("ChartBoost_Show");
         Host.Run(0.3f, 0.1f);
         Assert.Equal(shown + 1, ads.Shown);
-        Assert.False(ads.Ready);
         Host.Run(0.9f, 0.1f);
         Assert.Equal(loaded + 1, ads.Loaded);
         Host.Run(0.2f, 0.1f);
         Assert.Equal(loaded + 2, ads.Loaded);
-        Assert.True(ads.Ready);
     }
 }

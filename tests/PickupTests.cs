@@ -59,10 +59,12 @@ public class PickupTests : Scene
         Host.Run(0.6f, 0.1f);
         Assert.Equal(1, bar.localScale.y);
 
-        Fuel_Trigger behind = Place<Fuel_Trigger>("Fuel_Behind");
-        behind.transform.position = new Vector3(0, 0, -100);
+        // Each pickup first moves 4 ahead this frame, to 39.9 and 40.1 behind the player.
+        Place<Fuel_Trigger>("Fuel_Near").transform.position = new Vector3(0, 0, 6.1f);
+        Place<Fuel_Trigger>("Fuel_Behind").transform.position = new Vector3(0, 0, 5.9f);
         player.position = new Vector3(0, 0, 50);
         Host.Step(0.1f);
+        Assert.NotNull(GameObject.Find("Fuel_Near"));
         Assert.Null(GameObject.Find("Fuel_Behind"));
     }
 

@@ -32,11 +32,11 @@ public class ShopTests : Scene
         Assert.Equal(1, shop.opened);
         Assert.NotNull(GameObject.Find(name));
 
-        Controller.money = 5000;
+        Controller.money = 5300;
         button.SendMessage("Unlock");
         Host.Step(0.1f);
-        Assert.Equal(0, Controller.money);
-        Assert.Equal(0, PlayerPrefs.GetInt("money"));
+        Assert.Equal(300, Controller.money);
+        Assert.Equal(300, PlayerPrefs.GetInt("money"));
         Assert.Equal(1, PlayerPrefs.GetInt(flag));
         Assert.Null(GameObject.Find(name));
         Assert.Equal(new[] { "cant", "money" }, audio.Played.Select(c => c.name));

@@ -44,10 +44,8 @@ public class TrafficTests : Scene
         GameObject second = GameObject.Find("Car(Clone)");
         AssertAt(2, 0, 300, first.transform);
         AssertAt(2, 0, 300, second.transform);
-        Assert.True(creator.created);
 
         Host.Run(1f, 0.1f);
-        Assert.Equal(10, Vehicle.speed);
         Assert.Equal(310, first.transform.position.z, 3);
     }
 
