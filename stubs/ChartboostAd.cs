@@ -4,22 +4,22 @@ public class ChartboostAd
 {
     static readonly ChartboostAd instance = new ChartboostAd();
 
-    /// <summary>Record for the host: interstitials loaded and shown, and whether one is ready.</summary>
+    /// <summary>Record for the host: interstitials loaded and shown.</summary>
     public int Loaded, Shown;
-    public bool Ready;
+    bool ready;
 
     public static ChartboostAd Instance() { return instance; }
 
     public void LoadInterstitialAd(bool cache)
     {
         Loaded++;
-        Ready = true;
+        ready = true;
     }
 
     public void ShowInterstitialAd(string location)
     {
-        if (!Ready) return;
+        if (!ready) return;
         Shown++;
-        Ready = false;
+        ready = false;
     }
 }
