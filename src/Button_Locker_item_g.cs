@@ -105,7 +105,8 @@ public class Button_Locker_item_g : MonoBehaviour
             GameObject.Find("Audio_Controller").SendMessage("Audio_Cant",SendMessageOptions.DontRequireReceiver);
             // Not enough money plays a refusal sound and asks the object named Shop to open, if it
             // exists.
-            GameObject.Find("Shop").SendMessage("Shop",SendMessageOptions.DontRequireReceiver);
+            GameObject shop = GameObject.Find("Shop");
+            if (shop != null) shop.SendMessage("Shop",SendMessageOptions.DontRequireReceiver);
         }
 
 

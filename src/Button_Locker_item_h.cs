@@ -101,7 +101,8 @@ public class Button_Locker_item_h : MonoBehaviour
             GameObject.Find("Audio_Controller").SendMessage("Audio_Cant",SendMessageOptions.DontRequireReceiver);
             // When money is short, a refusal sound plays and the Shop object is asked to open, if
             // it exists.
-            GameObject.Find("Shop").SendMessage("Shop",SendMessageOptions.DontRequireReceiver);
+            GameObject shop = GameObject.Find("Shop");
+            if (shop != null) shop.SendMessage("Shop",SendMessageOptions.DontRequireReceiver);
         }
 
 

@@ -136,7 +136,8 @@ public class Button_Locker_item_i : MonoBehaviour
 		{
 			// When money is short, a refusal sound plays and the shop is opened instead.
 			GameObject.Find("Audio_Controller").SendMessage("Audio_Cant", SendMessageOptions.DontRequireReceiver);			
-			GameObject.Find("Shop").SendMessage("Shop", SendMessageOptions.DontRequireReceiver);
+			GameObject shop = GameObject.Find("Shop");
+			if (shop != null) shop.SendMessage("Shop", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 }

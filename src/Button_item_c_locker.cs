@@ -137,10 +137,12 @@ public class Button_item_c_locker : MonoBehaviour
 		}
 		else
 		{
-			// Both Audio_Controller and Shop must exist, or Find returns null and this throws.
+			// Audio_Controller must exist, or Find returns null and this throws; Shop is asked only if
+			// it exists.
 			GameObject.Find("Audio_Controller").SendMessage ("Audio_Cant", SendMessageOptions.DontRequireReceiver);		
 			
-			GameObject.Find("Shop").SendMessage ("Shop", SendMessageOptions.DontRequireReceiver);
+			GameObject shop = GameObject.Find("Shop");
+			if (shop != null) shop.SendMessage ("Shop", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 }

@@ -12,8 +12,8 @@ public class Button_item_g : MonoBehaviour
 
 
 
-        // Unlike the other variant buttons, this applies whatever player object is active.
-        Controller.player_object_01_item_g = item_g;     
+        // Other player objects leave the value unchanged, yet the save below still runs.
+        if (Controller.player_object == 1) Controller.player_object_01_item_g = item_g;     
         PlayerPrefs.SetInt("player_object_01_item_g", Controller.player_object_01_item_g);
 
         GameObject.Find("Audio_Controller").SendMessage("Audio_Tune",SendMessageOptions.DontRequireReceiver);

@@ -20,11 +20,13 @@ public class ShopTests : Scene
     public void LockerSellsForFiveThousandOrRefusesAndSendsToTheShop(Type locker, string name, string flag)
     {
         AudioSource audio = PlaceAudio();
-        Shop_Screen shop = Place<Shop_Screen>("Shop");
         GameObject button = new GameObject(name, locker);
         Controller.money = 4999;
         Host.Step(0.1f);
 
+        // No shop in the scene: the refusal still plays.
+        button.SendMessage("Unlock");
+        Shop_Screen shop = Place<Shop_Screen>("Shop");
         button.SendMessage("Unlock");
         Host.Step(0.1f);
         Assert.Equal(4999, Controller.money);
@@ -39,7 +41,7 @@ public class ShopTests : Scene
         Assert.Equal(300, PlayerPrefs.GetInt("money"));
         Assert.Equal(1, PlayerPrefs.GetInt(flag));
         Assert.Null(GameObject.Find(name));
-        Assert.Equal(new[] { "cant", "money" }, audio.Played.Select(c => c.name));
+        Assert.Equal(new[] { "cant", "cant", "money" }, audio.Played.Select(c => c.name));
     }
 
     [Fact]
@@ -96,7 +98,15 @@ public class ShopTests : Scene
             script.SendMessage("Set", SendMessageOptions.RequireReceiver);
             Assert.Equal(6, stored());
             Assert.Equal(6, PlayerPrefs.GetInt("player_object_01_item_" + key));
+
+            // Another car selected: car 1's choice stays.
+            Controller.player_object = 2;
+            type.GetField("item_" + key).SetValue(script, 3);
+            script.SendMessage("Set", SendMessageOptions.RequireReceiver);
+            Assert.Equal(6, stored());
+            Assert.Equal(6, PlayerPrefs.GetInt("player_object_01_item_" + key));
+            Controller.player_object = 1;
         }
-        Assert.Equal(Enumerable.Repeat("tune", 6), audio.Played.Select(c => c.name));
+        Assert.Equal(Enumerable.Repeat("tune", 11), audio.Played.Select(c => c.name));
     }
 }
