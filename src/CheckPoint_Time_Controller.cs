@@ -13,13 +13,14 @@ public class CheckPoint_Time_Controller : MonoBehaviour
     }
 
     /// <summary>
-    /// OnTriggerStay can fire again before the Destroy takes effect, so the 20 may be added more
-    /// than once.
+    /// OnTriggerStay can fire again before the Destroy takes effect, so taken keeps the 20 to one
+    /// add.
     /// </summary>
     public virtual void OnTriggerStay(Collider other)
     {
-        if (other.transform.tag == "Player")
+        if (other.transform.tag == "Player" && !taken)
         {
+            taken = true;
             CheckPoint_Time();
         }
     }
@@ -35,6 +36,7 @@ public class CheckPoint_Time_Controller : MonoBehaviour
     }
 
     public GameObject effect;
+    bool taken;
 
     public virtual void Main()
     {

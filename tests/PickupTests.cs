@@ -118,6 +118,8 @@ public class PickupTests : Scene
         GameObject placed = GameObject.Find("CheckPoint_Time");
         Assert.Equal(700, placed.transform.position.z);
 
+        // Touched on two physics steps before the removal takes effect: added once.
+        placed.SendMessage("OnTriggerStay", Toucher("Player"));
         placed.SendMessage("OnTriggerStay", Toucher("Player"));
         Host.Step(0.1f);
         Assert.Equal(49, Timer_Controller.time);
