@@ -28,7 +28,7 @@ public class RoadBlock_01 : MonoBehaviour {
         if (move == true) {
             if (transform.position.x < -1) {
                 Quaternion newRotation = transform.rotation;
-                newRotation.y = 180;
+                newRotation = newRotation * Quaternion.Euler(0, 180, 0);
                 transform.rotation = newRotation;
             }
         }

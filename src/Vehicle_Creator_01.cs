@@ -30,9 +30,8 @@ public class Vehicle_Creator_01 : MonoBehaviour
             vehicle_obj_02 = (GameObject)Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
             vehicle_obj_02.transform.position = transform.position;
             rotation = vehicle_obj_02.transform.rotation;
-            // This writes a raw quaternion component, not an angle in degrees, so the result is
-            // not a 180 degree turn.
-            rotation.y = 180;
+            // Turned 180 degrees about y, so the second vehicle faces the other way.
+            rotation = rotation * Quaternion.Euler(0, 180, 0);
             vehicle_obj_02.transform.rotation = rotation;
         }
     }

@@ -105,7 +105,7 @@ namespace UnityEngine
 
         internal Quaternion Inverse() { return new Quaternion(-x, -y, -z, w); }
 
-        internal static Quaternion Euler(float x, float y, float z)
+        public static Quaternion Euler(float x, float y, float z)
         {
             Func<float, float> h = a => a * Mathf.Deg2Rad / 2;
             Quaternion qx = new Quaternion((float)Math.Sin(h(x)), 0, 0, (float)Math.Cos(h(x)));

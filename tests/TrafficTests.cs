@@ -47,6 +47,9 @@ public class TrafficTests : Scene
 
         Host.Run(1f, 0.1f);
         Assert.Equal(310, first.transform.position.z, 3);
+        // The second is turned round and drives straight the other way.
+        Assert.Equal(2, second.transform.position.x, 3);
+        Assert.Equal(290, second.transform.position.z, 3);
     }
 
     [Fact]
@@ -107,6 +110,8 @@ public class TrafficTests : Scene
         centre.move = false;
         centre.center = true;
         centre.transform.position = new Vector3(4, 0, 100);
+        RoadBlock_01 oncoming = Place<RoadBlock_01>("Block_Oncoming");
+        oncoming.transform.position = new Vector3(-2, 0, 0);
         Host.Run(1f, 0.1f);
         Assert.Equal(20, moving.transform.position.z, 3);
         AssertAt(0, 0, 100, centre.transform);
@@ -118,6 +123,9 @@ public class TrafficTests : Scene
         Assert.NotNull(GameObject.Find("Block_Moving"));
         Host.Run(0.1f, 0.1f);
         Assert.Null(GameObject.Find("Block_Moving"));
+        // Left of the road, it turned round after 1 s and drives straight back.
+        Assert.Equal(-2, oncoming.transform.position.x, 3);
+        Assert.Equal(12, oncoming.transform.position.z, 3);
 
         player.position = new Vector3(0, 0, 141);
         Host.Step(0.1f);
