@@ -10,7 +10,7 @@ public class Car_Sound_Engine : MonoBehaviour {
     public int gear = 0;
 
     /// <summary>
-    /// The coroutine runs for as long as the object lives and steps about every 0.02 seconds.
+    /// The coroutine runs for as long as the object lives and steps once a frame.
     /// </summary>
     public void Start () {
         player = GameObject.Find("Player");
@@ -37,7 +37,7 @@ public class Car_Sound_Engine : MonoBehaviour {
                 GetComponent<AudioSource>().pitch = 2.9f;
             }
 
-            yield return new WaitForSeconds(0.02f);
+            yield return null;
         }
 	}
 

@@ -70,8 +70,9 @@ public class SoundTests : Scene
         Host.Run(0.1f);
         Assert.Equal(0, engine.gear);
 
+        // At 60 frames a second the pitch still climbs 6 per second.
         car.velocity = new Vector3(0, 0, 1);
-        Host.Run(0.2f);
+        Host.Run(0.2f, 1 / 60f);
         Assert.Equal(1, engine.gear);
         Assert.InRange(source.pitch, 2.0f, 2.3f);
 
