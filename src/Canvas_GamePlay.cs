@@ -44,9 +44,10 @@ public class Canvas_GamePlay : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            // The click sound is played here and again in Pause, so Escape plays it twice.
+            // Pause plays the click itself; this one sounds only while already paused, when Pause does nothing.
             audioController = GameObject.Find("Audio_Controller");
-            audioController.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
+            if (Controller.paused)
+                audioController.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
             Pause();
         }
     }

@@ -32,6 +32,14 @@ public class PauseTests : Scene
         Host.Step(0.1f);
         Assert.Equal(0, Count("Pause(Clone)"));
         Assert.Equal(2, click.Played.Count);
+
+        // Escape during play pauses with one click.
+        Controller.paused = false;
+        Host.Press(KeyCode.Escape);
+        Host.Step(0.1f);
+        Assert.True(Controller.paused);
+        Assert.Equal(1, Count("Pause(Clone)"));
+        Assert.Equal(3, click.Played.Count);
     }
 
     [Fact]
