@@ -9,12 +9,8 @@ public class Canvas_Pause_GamePlay : MonoBehaviour
 {
     public virtual void Pause()
     {
-        bool isTrue;
-
-        isTrue = true;
-
         // Checking can_play too keeps Escape from reopening the menu after the run has ended.
-        if (!Controller.paused && Controller.can_play == isTrue)
+        if (!Controller.paused && Controller.can_play)
         {
             Time.timeScale = 0;
             Controller.paused = true;

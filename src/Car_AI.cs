@@ -117,15 +117,13 @@ if(Controller.level == 1)
 /// </summary>
 public virtual void OnTriggerStay(Collider other){
 
-bool bl = true;
-
 if(other.transform.tag == "road"){
-  if(FR == bl){
+  if(FR == true){
     float h = transform.parent.eulerAngles.y - turn_speed * Time.deltaTime;
     transform.parent.eulerAngles = new Vector3(transform.parent.eulerAngles.x, h,  transform.parent.eulerAngles.z);
   }
   
-  if(FL == bl){
+  if(FL == true){
     float x = transform.parent.eulerAngles.y + turn_speed * Time.deltaTime;
     transform.parent.eulerAngles = new Vector3(transform.parent.eulerAngles.x, x,  transform.parent.eulerAngles.z);
   }
@@ -140,10 +138,8 @@ public virtual void Crash(){
 public virtual void Update () {
 
 
-bool bl = true;
-
 // A crashed car loses 20 units per second until it stops, and speed is clamped at 0.
-if(crashed == bl && speed > 0)
+if(crashed == true && speed > 0)
  speed -= 20 * Time.deltaTime;
  
  if(speed < 0)
@@ -155,7 +151,7 @@ if(vehicle == true)
 
 
 // Only the object flagged center moves. Sensor objects only steer.
-if(center == bl){
+if(center == true){
 
   if(challenger == true && can_run == true){
 

@@ -12,11 +12,7 @@ public class Controller_Level : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isTrue;
-
-        isTrue = true;
-
-        if (level == isTrue)
+        if (level)
         {
             GetComponent<Text>().text = Controller.level.ToString("f0");
         }

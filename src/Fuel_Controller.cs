@@ -18,13 +18,10 @@ public class Fuel_Controller : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isTrue;
         float newY;
         Vector3 scale;
 
-        isTrue = true;
-
-        if (Controller.can_play == isTrue)
+        if (Controller.can_play)
         {
             // Drains 0.03 per second of play, so a full bar lasts about 33 seconds.
             newY = GetComponent<RectTransform>().localScale.y - 0.03f * Time.deltaTime;
@@ -41,7 +38,7 @@ public class Fuel_Controller : MonoBehaviour
             GetComponent<RectTransform>().localScale = scale;
 
             // The finished flag keeps the end-of-run table from being created every frame.
-            if (Controller.can_play == isTrue && !finished)
+            if (Controller.can_play && !finished)
             {
                 Controller.can_play = false;
                 finished = true;

@@ -21,22 +21,18 @@ public class Level_Controller : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isTrue;
-
-        isTrue = true;
-
         // If more than one flag is set, the last one checked decides the text.
-        if (level_bool == isTrue)
+        if (level_bool)
         {
             GetComponent<Text>().text = Controller.level.ToString("f0");
         }
 
-        if (challengers_bool == isTrue)
+        if (challengers_bool)
         {
             GetComponent<Text>().text = challengers.ToString("f0");
         }
 
-        if (minimum_score_bool == isTrue)
+        if (minimum_score_bool)
         {
             GetComponent<Text>().text = minimum_score.ToString("f0");
         }

@@ -16,17 +16,15 @@ public bool resert_vars;
  /// </summary>
  public virtual IEnumerator Start(){
 
-bool bl = true;
-
 yield return new WaitForSeconds(1);
 
-if(resert_vars == bl)
+if(resert_vars == true)
  PlayerPrefs.DeleteAll();
 
- if(add_money_small == bl)
+ if(add_money_small == true)
  Controller.money += 60000;
  
-  if(add_money_big == bl)
+  if(add_money_big == true)
  Controller.money += 8800000;
  }
  

@@ -10,15 +10,10 @@ public class Vehicle_Surpass_Detector : MonoBehaviour
 {
     public void OnTriggerEnter(Collider other)
     {
-        bool isTrue;
-        GameObject instanceEffect;
-
-        isTrue = true;
-
         // The tag compared is "player_collider", not "Player", so only that collider triggers it.
-        if (Controller.can_play == isTrue && other.transform.tag == "player_collider")
+        if (Controller.can_play && other.transform.tag == "player_collider")
         {
-            instanceEffect = (GameObject)Instantiate(effect);
+            Instantiate(effect);
             Destroy(gameObject);
         }
     }

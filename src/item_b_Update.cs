@@ -26,8 +26,6 @@ public class item_b_Update : MonoBehaviour {
 	/// challenger is tested once against true and once against false.
 	/// </summary>
 	public IEnumerator Start () {
-		bool h = true;
-		 
 		// The int overload of Random.Range excludes its upper bound, so this gives 1 to 8, one per
 		// palette entry. It runs for every item and overwrites any value set in the Inspector, but
 		// only the challenger branch reads it.
@@ -39,8 +37,7 @@ public class item_b_Update : MonoBehaviour {
 		// applied here until time runs again.
 		yield return new WaitForSeconds (0.01f);	
 		
-		// h is always true here, so this tests challenger itself.
-		if(challenger == h){
+		if(challenger == true){
 			// The eight palette entries must stay in the same order in all three lists in this
 			// file, so that index n gives the same colour whether it comes from the roll or from
 			// the saved choice. Reading materials gives this renderer its own material instances,
