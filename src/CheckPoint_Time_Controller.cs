@@ -30,7 +30,7 @@ public class CheckPoint_Time_Controller : MonoBehaviour
         GameObject instant_Effect;
 
         Timer_Controller.time = Timer_Controller.time + 20;
-        instant_Effect = (GameObject)Instantiate(effect);
+        instant_Effect = Instantiate(effect);
         instant_Effect.transform.position = transform.position;
         Destroy(gameObject);
     }

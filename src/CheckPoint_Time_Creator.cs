@@ -14,7 +14,7 @@ public class CheckPoint_Time_Creator : MonoBehaviour
 
         if (!(Timer_Controller.time >= 30))
         {
-            set = (GameObject)Instantiate(checkpoint_time_set);
+            set = Instantiate(checkpoint_time_set);
             set.transform.position = transform.position;
         }
     }

@@ -7,7 +7,7 @@ public class Coins_Creator : MonoBehaviour {
 
     public void Start () {
         // The coin set keeps the prefab's rotation and takes only this object's position.
-        GameObject coins = ((GameObject)Instantiate(coins_set));
+        GameObject coins = Instantiate(coins_set);
         coins.transform.position = transform.position;
     }
 }

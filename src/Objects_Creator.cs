@@ -58,7 +58,7 @@ public class Objects_Creator : MonoBehaviour
 
         // The random index covers 0 to object_qty - 1, so object_qty must not exceed the length of
         // @object.
-        objct_instant = (GameObject)Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
+        objct_instant = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
         x = transform.position.x;
         pos = objct_instant.transform.position;
         pos.x = x;

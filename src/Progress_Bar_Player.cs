@@ -10,7 +10,7 @@ public class Progress_Bar_Player : MonoBehaviour
 	public IEnumerator Start() 
 	{
 		yield return new WaitForSeconds(1);
-		player = GameObject.Find("Player") as GameObject;
+		player = GameObject.Find("Player");
 		// Maps the checkpoint distance onto 438 bar units; a distance of 219 gives a scale of 2.
 		distance_total = 438 / Distance_To_CheckPoint.distance;
 		StartCoroutine(Progress_Bar());

@@ -25,9 +25,9 @@ public class Vehicle_Creator_01 : MonoBehaviour
             created = true;
             // object_qty must not exceed the length of @object, or the random index goes out of
             // range.
-            vehicle_obj = (GameObject)Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
+            vehicle_obj = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
             vehicle_obj.transform.position = transform.position;
-            vehicle_obj_02 = (GameObject)Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
+            vehicle_obj_02 = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
             vehicle_obj_02.transform.position = transform.position;
             rotation = vehicle_obj_02.transform.rotation;
             // Turned 180 degrees about y, so the second vehicle faces the other way.
