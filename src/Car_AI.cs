@@ -119,13 +119,13 @@ public virtual void OnTriggerStay(Collider other){
 
 if(other.transform.tag == "road"){
   if(FR == true){
-    float h = transform.parent.eulerAngles.y - turn_speed * Time.deltaTime;
-    transform.parent.eulerAngles = new Vector3(transform.parent.eulerAngles.x, h,  transform.parent.eulerAngles.z);
+    float y = transform.parent.eulerAngles.y - turn_speed * Time.deltaTime;
+    transform.parent.eulerAngles = new Vector3(transform.parent.eulerAngles.x, y,  transform.parent.eulerAngles.z);
   }
   
   if(FL == true){
-    float x = transform.parent.eulerAngles.y + turn_speed * Time.deltaTime;
-    transform.parent.eulerAngles = new Vector3(transform.parent.eulerAngles.x, x,  transform.parent.eulerAngles.z);
+    float y = transform.parent.eulerAngles.y + turn_speed * Time.deltaTime;
+    transform.parent.eulerAngles = new Vector3(transform.parent.eulerAngles.x, y,  transform.parent.eulerAngles.z);
   }
   
   }

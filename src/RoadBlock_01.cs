@@ -14,9 +14,8 @@ public class RoadBlock_01 : MonoBehaviour {
     /// </summary>
     public IEnumerator Start () {
         if (center == true) {
-            float y = 0;
             Vector3 newPosition = transform.position;
-            newPosition.x = y;
+            newPosition.x = 0;
             transform.position = newPosition;
         }
   

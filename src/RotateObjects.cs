@@ -17,14 +17,14 @@ public virtual void Update () {
 
 if(angle == "X"){
     // Degrees per second scaled by frame time, so 160 turns about 2.7 degrees per frame at 60 fps.
-    float h = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
-    transform.eulerAngles = new Vector3(h,transform.eulerAngles.y ,  transform.eulerAngles.z);
+    float x = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
+    transform.eulerAngles = new Vector3(x,transform.eulerAngles.y ,  transform.eulerAngles.z);
    
 }
 
 if(angle == "Y"){
-    float x = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
-    transform.eulerAngles = new Vector3(transform.eulerAngles.x,x,  transform.eulerAngles.z);
+    float y = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
+    transform.eulerAngles = new Vector3(transform.eulerAngles.x,y,  transform.eulerAngles.z);
    
 }
 
