@@ -222,8 +222,7 @@ public virtual IEnumerator Start(){
 
 Screen.SetResolution(1280, 800, true);
 DontDestroyOnLoad(transform.gameObject);
-// -1 is SleepTimeout.NeverSleep, so the screen stays on during play.
-Screen.sleepTimeout = -1;
+Screen.sleepTimeout = SleepTimeout.NeverSleep;
 // Loaded before the scene change so MainMenu sees the saved values.
 GetInt();
 

@@ -87,6 +87,11 @@ namespace UnityEngine
 
         public static void SetResolution(int width, int height, bool fullscreen) { }
     }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
 }
 
 namespace UnityEngine.UI
