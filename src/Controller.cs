@@ -215,7 +215,7 @@ public static int player_object_01_item_m = 1;
 
 
 /// <summary>
-/// Boot step: it forces 1280x800 fullscreen, keeps this object across scene loads, stops the screen
+/// Forces 1280x800 fullscreen, keeps this object across scene loads, stops the screen
 /// from sleeping, loads saved values, then opens MainMenu after 4 seconds.
 /// </summary>
 public virtual IEnumerator Start(){
