@@ -11,7 +11,7 @@ public GameObject object_02;
 public Destroy_After_Distance () {
 
 // The object is removed once it is more than 800 units from the player.
-distance_to_destroy = 80 * 10;
+distance_to_destroy = 800;
 
 }
 

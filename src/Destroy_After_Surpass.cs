@@ -8,7 +8,7 @@ public GameObject player;
 
 public Destroy_After_Surpass () {
 
-distance = 8 * 10;
+distance = 80;
 
 }
 
